@@ -10,7 +10,6 @@ using System.IO;
 using KSI_POKL_v1;
 
 using GWOPObj;
-using GWOPDictionaries;
 using GWOPConversion;
 
 using GWOP2Excel;
@@ -365,6 +364,19 @@ namespace GWOPImpExp
         private OMDictionaries.CSlownik m_oKonfiguracja;
         private OMDictionaries.CSlownik m_oXMLElems;
 
+        public GWAImport(string FileName, OMDictionaries.CSlownik Konfiguracja)
+        {
+            m_oKonfiguracja = Konfiguracja;
+            m_dsXML = new DataSet();
+            m_dsXML.ReadXml(FileName);
+            m_oXMLElems = new OMDictionaries.CSlownik();
+            foreach (DataTable Tabela in m_dsXML.Tables)
+            {
+                if (Tabela.Columns.Contains("val") && Tabela.Rows.Count > 0)
+                    m_oXMLElems.DodajDoListy(new CSlownikElement(Tabela.TableName, Tabela.Rows[0]["val"].ToString()));
+            }
+        }
+
         public string this[string pole]
         {
             get { return m_oXMLElems[m_oKonfiguracja[pole]]; }
@@ -612,7 +624,7 @@ namespace GWOPImpExp
                         Wniosek.DodajPozycjeZdefiniowana(ref PostepFinansowyZad1, ref PostepFinansowyZarzad1, ref PostepRzeczowyZad, "Współpraca ponadnarodowa");
                         PostepFinansowyZad1.OPIS = String.Format("Zadanie {0} - {1}", TaskIndex, "Współpraca ponadnarodowa");
                         PostepRzeczowyZad.OPIS = String.Format("Zadanie {0} - {1}", TaskIndex, "Współpraca ponadnarodowa");
-                        PostepFinansowyZad1.TRESC = Nazwa.ToUpper();
+                        PostepFinansowyZad1.TRESC = "Współpraca ponadnarodowa".ToUpper();
                         try
                         {
                             PostepFinansowyZarzad1.WYDATKI_WNIOSKOWANE = Convert.ToDecimal(0);

@@ -75,7 +75,7 @@ namespace GWOPImpExp
             {
                 instytucje = slowniki.DajSlownik("instytucjeCentralne");
             }
-            else if (czyCentralna.Wartosc == 10)
+            else if (czyCentralna != null && czyCentralna.Wartosc == 10)
             {
                 // POŚREDNICZĄCE CENTRALNE I REGIONALNE
                 CSlownik temp = new CSlownik();

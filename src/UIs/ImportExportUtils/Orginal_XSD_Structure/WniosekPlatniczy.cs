@@ -299,5 +299,17 @@ namespace KSI_153_v3 {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    public enum TWybor {
+        
+        /// <remarks/>
+        T,
+        
+        /// <remarks/>
+        N,
+    }
 }
 #pragma warning restore 1591
