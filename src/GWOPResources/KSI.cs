@@ -13,6 +13,7 @@ namespace GWOPResources
 @"<?xml version=""1.0"" encoding=""utf-8""?>
 <xsl:stylesheet version=""1.0"" xmlns:xsl=""http://www.w3.org/1999/XSL/Transform"">
   <xsl:output method=""xml"" encoding=""utf-8"" indent=""yes"" />
+  <xsl:strip-space elements=""*"" />
   <xsl:template match=""@*|node()"">
     <xsl:copy>
       <xsl:apply-templates select=""@*|node()"" />
