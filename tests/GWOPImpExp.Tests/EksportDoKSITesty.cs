@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -29,6 +30,8 @@ namespace GWOPImpExp.Tests
         private XElement Eksportuj(CWniosek wniosek)
         {
             string plik = PlikTymczasowy(".xml");
+            // EksportDoKSI zapisuje XSLT w katalogu tymczasowym tylko, gdy go tam nie ma: test sprawdza XSLT z GWOPResources.
+            File.Delete(Path.Combine(Path.GetTempPath(), "Xslt_KSI_SimWniosekPlatnosc_v2_0.xslt"));
             KSIController.EksportDoKSI(plik, wniosek, Slowniki());
             return XDocument.Load(plik).Root.Element("WniosekPlatnosc");
         }
