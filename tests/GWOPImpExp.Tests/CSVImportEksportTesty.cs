@@ -74,6 +74,7 @@ namespace GWOPImpExp.Tests
         [InlineData(true, "|FV 1|K/1|2011-03-10|15.03.2011|Usługa|N|N|100,00|100,00|100,00|0,00|XYZ", new[] { 12 })]
         [InlineData(true, "|FV 1|K/1|2011-13-45|15.03.2011|Usługa|N|N|100,00|100,00|100,00|0,00|SW", new[] { 3 })]
         [InlineData(true, "|FV 1|K/1|2011-03-10|wczoraj|Usługa|X|N|100,00|100,00|100,00|0,00|SW", new[] { 4, 6 })]
+        [InlineData(true, "|FV 1|K/1|2011-03-10|15.03.2011|Usługa|N|N|100,00|100,00|100,00|0,00", new[] { 0 })]
         public void BlednyWiersz_BladWKolumnieIUsuniecieDokumentow(bool zadanieNajpierw, string dokument, int[] kolumny)
         {
             string plik = PlikTymczasowy(".csv", NAGLOWEK + "\n" + (zadanieNajpierw ? Wiersz("Zadanie 1: Rekrutacja uczestników||||||||||||") + "\n" : string.Empty)

@@ -160,6 +160,7 @@ namespace GWOPImpExp.CSV
                     else WalidujPozycje(rowNumber, cells, ref errorContainer, ref biezaceZadanie, ref cWniosek, globalOMDictionariesCSlownik);
                 }                                
             }
+            else if (!string.IsNullOrEmpty(pozycja)) errorContainer.AddError(rowNumber, 0, "Nieprawidłowa liczba kolumn.");
         }
 
         static string[] RozbijPozycje(string str)
