@@ -69,7 +69,7 @@ namespace GWOPImpExp
 
             var czyCentralna = centralne_regionalne.ELEM(cWniosek.PROJEKT_PRIORYTET, false);
 
-            var instytucje = (CSlownik)null;
+            CSlownik instytucje = null;
 
             if (czyCentralna != null && czyCentralna.Wartosc <= 5)
             {
@@ -78,8 +78,7 @@ namespace GWOPImpExp
             else if (czyCentralna != null && czyCentralna.Wartosc == 10)
             {
                 // POŚREDNICZĄCE CENTRALNE I REGIONALNE
-                CSlownik temp = new CSlownik();
-                temp = slowniki.DajSlownik("instytucjeCentralne");
+                CSlownik temp = slowniki.DajSlownik("instytucjeCentralne");
 
                 foreach (var item in slowniki.DajSlownik("instytucjeRegionalne").ELEMS)
                 {
@@ -109,7 +108,7 @@ namespace GWOPImpExp
 
             wniosekPlatnosc.WniosekPlatniczy = new TWniosekPlatniczy();
 
-            wniosekPlatnosc.WniosekPlatniczy.PlatnoscKoncowa = (TWybor)(cWniosek.PLATNOSC_KONCOWA_2_XML ? 0 : 1);
+            wniosekPlatnosc.WniosekPlatniczy.PlatnoscKoncowa = cWniosek.PLATNOSC_KONCOWA_2_XML ? TWybor.T : TWybor.N;
 
             wniosekPlatnosc.WniosekPlatniczy.DataWplyniecia = Convert.ToDateTime(cWniosek.INSTYTUCJE_DATA_WPLYWU);
 
@@ -292,7 +291,7 @@ namespace GWOPImpExp
             wniosekPlatnosc.ZrodlaFinansowania = new TZrodlaFinansowania();
             wniosekPlatnosc.ZrodlaFinansowania.ZrodloFinansowania = new TZrodlaFinansowaniaWiersz[2];
 
-            TZrodlaFinansowaniaWiersz ew, nranwis;
+            TZrodlaFinansowaniaWiersz ew, ebi;
 
             ew = new TZrodlaFinansowaniaWiersz();
             ew.Kod = "SWS";
@@ -339,11 +338,11 @@ namespace GWOPImpExp
 
             // W tym
             wniosekPlatnosc.ZrodlaFinansowania.WTym = new TZrodlaFinansowaniaWiersz[1];
-            nranwis = new TZrodlaFinansowaniaWiersz();
-            nranwis.Kod = "EBI";
-            nranwis.WydatkiKwalifik = 0;
-            nranwis.WydatkiOgolem = 0;
-            wniosekPlatnosc.ZrodlaFinansowania.WTym.SetValue(nranwis, 0);
+            ebi = new TZrodlaFinansowaniaWiersz();
+            ebi.Kod = "EBI";
+            ebi.WydatkiKwalifik = 0;
+            ebi.WydatkiOgolem = 0;
+            wniosekPlatnosc.ZrodlaFinansowania.WTym.SetValue(ebi, 0);
 
             KSIFile.WniosekPlatnosc.SetValue(wniosekPlatnosc, 0);
 
@@ -622,7 +621,6 @@ namespace GWOPImpExp
                 {
                     if (wskaznikPostepRzeczowyCounter != -1)
                     {
-                        postepRzeczowy[wskaznikPostepRzeczowyCounter].PostepDlaWniosku = new KSI_POKL_v1.TPostepWiersz[tempList.Count];
                         postepRzeczowy[wskaznikPostepRzeczowyCounter].PostepDlaWniosku = tempList.ToArray();
                     }
 
@@ -835,8 +833,8 @@ namespace GWOPImpExp
 
             if (wnioskOPlatnoscKoncowa != -1)
             {
-                int nato;
-                if (int.TryParse(cWniosek.Wskazniki_POKLPostepRzeczowy[wnioskOPlatnoscKoncowa].NumerWnioskuPart2, out nato) && nato < maxKolejnyWniosekId)
+                int numerKoncowego;
+                if (int.TryParse(cWniosek.Wskazniki_POKLPostepRzeczowy[wnioskOPlatnoscKoncowa].NumerWnioskuPart2, out numerKoncowego) && numerKoncowego < maxKolejnyWniosekId)
                 {
                     bledy.Add(new CError("lblErrorPost", "Ostatni wniosek w zestawieniu powinien stanowić wniosek o płatność końcową", "INSTYTUCJE POŚREDNICZĄCE:  Ostatni wniosek w zestawieniu powinien stanowić wniosek o płatność końcową", typeOfForm));
                 }
@@ -873,8 +871,7 @@ namespace GWOPImpExp
 
             for (int i = 0; i < length - 1; i++)
             {
-                TZestawienieDokumentowWiersz.DataZaplatyBazowa current = (TZestawienieDokumentowWiersz.DataZaplatyBazowa)p.GetValue(i);
-                lo[licz] = current;
+                lo[licz] = p[i];
                 licz++;
             }
 
