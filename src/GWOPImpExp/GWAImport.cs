@@ -24,7 +24,7 @@ namespace GWOPImpExp
         {
             try
             {
-                return nodeKategoria.SelectNodes("Kategoria")[0].Attributes["val"].Value.ToString();
+                return nodeKategoria.SelectNodes("Kategoria")[0].Attributes["val"].Value;
             }
             catch
             {
@@ -52,11 +52,11 @@ namespace GWOPImpExp
             string nazwa_kategorii = GetNazwaKategorii(nodeKategoria).Trim();
             if (nazwa_kategorii.ToUpper() == PODZIAL_LATA.ToUpper())
             {
-                return (int)0; 
+                return 0; 
             }
             if (nazwa_kategorii == "")
             {
-                return (int)0;
+                return 0;
             }
 
             bool test_on_name = false;
@@ -103,7 +103,7 @@ namespace GWOPImpExp
         {
             try
             {
-                return nodeKategoria.SelectNodes("Kategoria")[0].Attributes["help"].Value.ToString() != "";
+                return nodeKategoria.SelectNodes("Kategoria")[0].Attributes["help"].Value != "";
             }
             catch
             {
@@ -154,7 +154,7 @@ namespace GWOPImpExp
             XmlNodeList Nodes = nodeKategoria.SelectNodes(p);
             if (Nodes.Count > 0)
             {
-                string result = Nodes[0].Attributes["val"].Value.ToString();
+                string result = Nodes[0].Attributes["val"].Value;
                 if (result.ToUpper() == compare_if_false.ToUpper() || result == "")
                 {
                     return 0;
@@ -180,7 +180,7 @@ namespace GWOPImpExp
             XmlNodeList Nodes = nodeKategoria.SelectNodes(p);
             if (Nodes.Count > 0)
             {
-                return Nodes[0].Attributes["val"].Value.ToString();
+                return Nodes[0].Attributes["val"].Value;
             }
             else
             {
@@ -201,7 +201,7 @@ namespace GWOPImpExp
                 decimal Result = 0;
                 try
                 {
-                    Result = Convert.ToDecimal(Nodes[0].Attributes["val"].Value.ToString().Replace(".", ","));
+                    Result = Convert.ToDecimal(Nodes[0].Attributes["val"].Value.Replace(".", ","));
                 }
                 catch { }
                 return Result;
@@ -236,7 +236,7 @@ namespace GWOPImpExp
         {
             try
             {
-                return node.Attributes[p].Value.ToString();
+                return node.Attributes[p].Value;
 
             }
             catch
@@ -277,7 +277,7 @@ namespace GWOPImpExp
             XmlNodeList NodeOpis = nodeEtap.SelectNodes("Opis");
             try
             {
-                return NodeOpis[0].Attributes["desc"].Value.ToString() == "Etap";
+                return NodeOpis[0].Attributes["desc"].Value == "Etap";
             }
             catch
             {
@@ -291,8 +291,8 @@ namespace GWOPImpExp
             string valOpis = "";
             try
             {
-                guidPersonel = nodeEtap.Attributes["guidPersonel"].Value.ToString();
-                valOpis = nodeEtap.SelectNodes("Opis")[0].Attributes["val"].Value.ToString();
+                guidPersonel = nodeEtap.Attributes["guidPersonel"].Value;
+                valOpis = nodeEtap.SelectNodes("Opis")[0].Attributes["val"].Value;
             }
             catch
             {
@@ -306,8 +306,8 @@ namespace GWOPImpExp
 
             try
             {
-                guidPersonel = nodeEtap.Attributes["guidPersonel"].Value.ToString();
-                valOpis = nodeEtap.SelectNodes("Opis")[0].Attributes["val"].Value.ToString();
+                guidPersonel = nodeEtap.Attributes["guidPersonel"].Value;
+                valOpis = nodeEtap.SelectNodes("Opis")[0].Attributes["val"].Value;
             }
             catch
             {
@@ -322,14 +322,14 @@ namespace GWOPImpExp
 
             try
             {
-                guid = nodeEtap.Attributes["guid"].Value.ToString();
+                guid = nodeEtap.Attributes["guid"].Value;
             }
             catch
             {
             }
             try
             {
-                guidPersonel = nodeEtap.Attributes["guidPersonel"].Value.ToString();
+                guidPersonel = nodeEtap.Attributes["guidPersonel"].Value;
             }
             catch
             {
@@ -463,8 +463,8 @@ namespace GWOPImpExp
             Wniosek.InicjujZestawienieDokumentow();
             Wniosek.InicjujZalacznik2();
 
-            string PathPriorytet = "Dokumenty/Wniosek/DaneProjektu";
-            XmlNode NodeProject = XML.SelectNodes(PathPriorytet)[0];
+            string Sciezka = "Dokumenty/Wniosek/DaneProjektu";
+            XmlNode NodeProject = XML.SelectNodes(Sciezka)[0];
             try
             {
                 Wniosek.PROJEKT_PRIORYTET = CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(NodeProject, "NumerINazwaPriorytetu");
@@ -478,21 +478,21 @@ namespace GWOPImpExp
             string FormatDaty = "dd.MM.yyyy";
             string DataString = CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(NodeProject, "OkresRealizacjiProjektu/DataOd");
             IFormatProvider FormatProvider = new System.Globalization.CultureInfo(System.Globalization.CultureInfo.CurrentCulture.LCID, true);
-            Wniosek.PROJEKT_REAL_OD = DateTime.ParseExact(DataString.ToString(), FormatDaty, FormatProvider);
+            Wniosek.PROJEKT_REAL_OD = DateTime.ParseExact(DataString, FormatDaty, FormatProvider);
             
             DataString = CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(NodeProject, "OkresRealizacjiProjektu/DataDo");
-            Wniosek.PROJEKT_REAL_DO = DateTime.ParseExact(DataString.ToString(), FormatDaty, FormatProvider);           
+            Wniosek.PROJEKT_REAL_DO = DateTime.ParseExact(DataString, FormatDaty, FormatProvider);           
 
             
             Wniosek.PROJEKT_NAZWA = CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(NodeProject, "TytulProjektu");
 
-            PathPriorytet = "Dokumenty/Wniosek/Beneficjent";
-            XmlNode Beneficjent = XML.SelectNodes(PathPriorytet)[0];
+            Sciezka = "Dokumenty/Wniosek/Beneficjent";
+            XmlNode Beneficjent = XML.SelectNodes(Sciezka)[0];
 
             Wniosek.BENEFICJENT_NAZWA = CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(Beneficjent, "NazwaProjektodawcy");
             
-            PathPriorytet = "Dokumenty/Wniosek/Beneficjent/Adres";
-            XmlNode Adres = XML.SelectNodes(PathPriorytet)[0];
+            Sciezka = "Dokumenty/Wniosek/Beneficjent/Adres";
+            XmlNode Adres = XML.SelectNodes(Sciezka)[0];
 
             Wniosek.BENEFICJENT_SIEDZIBA_ULICA =  CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(Adres, "Ulica");
             Wniosek.BENEFICJENT_SIEDZIBA_NRDOMU =  CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(Adres, "NrDomu");
@@ -500,27 +500,27 @@ namespace GWOPImpExp
             Wniosek.BENEFICJENT_SIEDZIBA_MIEJSCOWOSC =  CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(Adres, "Miejscowosc");
             Wniosek.BENEFICJENT_SIEDZIBA_KOD =  CXML_LFS_Helper.GetStringNodeValueFromAttributeVal(Adres, "KodPocztowy");
 
-            PathPriorytet = "Dokumenty/Wniosek/BudzetProjektu/KategoriaWydatku/Kategoria[@add='1']";
-            XmlNodeList CategoriesWithPath = XML.SelectNodes(PathPriorytet);
+            Sciezka = "Dokumenty/Wniosek/BudzetProjektu/KategoriaWydatku/Kategoria[@add='1']";
+            XmlNodeList CategoriesWithPath = XML.SelectNodes(Sciezka);
             CPostepFinansowyPozycja PostepFinansowy_Zad = null;
             foreach (XmlNode Node in CategoriesWithPath)
             {
-                string Nazwa = Node.SelectNodes("Kategoria")[0].Attributes["val"].Value.ToString();
+                string Nazwa = Node.SelectNodes("Kategoria")[0].Attributes["val"].Value;
                 string TaskGuid = "";
-                try { TaskGuid = Node.Attributes["guid"].Value.ToString(); }
+                try { TaskGuid = Node.Attributes["guid"].Value; }
                 catch { }
 
                 if (TaskGuid != "")
                 {
                     string Descr = "";
                     try {
-                        Descr = Node.SelectNodes("Kategoria")[0].Attributes["desc"].Value.ToString();
+                        Descr = Node.SelectNodes("Kategoria")[0].Attributes["desc"].Value;
                     } catch { }
 
                     string help = "";
                     try
                     {
-                        help = Node.SelectNodes("Kategoria")[0].Attributes["help"].Value.ToString();
+                        help = Node.SelectNodes("Kategoria")[0].Attributes["help"].Value;
                     }
                     catch
                     {
@@ -540,8 +540,8 @@ namespace GWOPImpExp
                     }
                     if (help == "KOSZTY_PERSONELU")
                     {
-                        int GetIndex = Wniosek.PostepFinansowy.IndexOf(PostepFinansowy_Zad);
-                        CPostepFinansowyPozycja Personel=Wniosek.PostepFinansowy[GetIndex + 1];
+                        int IndeksZadania = Wniosek.PostepFinansowy.IndexOf(PostepFinansowy_Zad);
+                        CPostepFinansowyPozycja Personel=Wniosek.PostepFinansowy[IndeksZadania + 1];
                         try
                         {
                             Personel.WYDATKI_WNIOSKOWANE = Convert.ToDecimal(Node.SelectNodes("Ogolem")[0].Attributes["val"].Value);
@@ -554,15 +554,15 @@ namespace GWOPImpExp
                 }
             }
 
-            PathPriorytet = "Dokumenty/Wniosek/BudzetProjektu/KategoriaWydatku/Kategoria[@add='0' or @add='-1' ]";
-            XmlNodeList CategoriesWithoutPath = XML.SelectNodes(PathPriorytet);
+            Sciezka = "Dokumenty/Wniosek/BudzetProjektu/KategoriaWydatku/Kategoria[@add='0' or @add='-1' ]";
+            XmlNodeList CategoriesWithoutPath = XML.SelectNodes(Sciezka);
             CRozliczenieKwotyPozycja RozliczenieKwoty = Wniosek.DajWierszRozliczenieKwoty_CWP();
             bool first = true;
             CPostepRzeczowyPozycja PostepRzeczowyZad;
 
             foreach (XmlNode Node in CategoriesWithoutPath)
             {
-                string Nazwa = Node.SelectNodes("Kategoria")[0].Attributes["val"].Value.ToString();
+                string Nazwa = Node.SelectNodes("Kategoria")[0].Attributes["val"].Value;
                 PostepFinansowy_Zad = DajWierszPostepuFinansowegoPoKategorii(Nazwa, Wniosek);
                 
                 bool WkladPrywatny = CzyWkladPrywatny(Nazwa);
@@ -584,7 +584,7 @@ namespace GWOPImpExp
                     string guid = "";
                     try
                     {
-                        guid = Node.SelectNodes("Kategoria")[0].Attributes["desc"].Value.ToString();
+                        guid = Node.SelectNodes("Kategoria")[0].Attributes["desc"].Value;
                     }
                     catch { }
                 }
@@ -627,8 +627,8 @@ namespace GWOPImpExp
                         PostepFinansowyZad1.TRESC = "Współpraca ponadnarodowa".ToUpper();
                         try
                         {
-                            PostepFinansowyZarzad1.WYDATKI_WNIOSKOWANE = Convert.ToDecimal(0);
-                            PostepFinansowyZad1.WYDATKI_WNIOSKOWANE = Convert.ToDecimal(0);
+                            PostepFinansowyZarzad1.WYDATKI_WNIOSKOWANE = 0;
+                            PostepFinansowyZad1.WYDATKI_WNIOSKOWANE = 0;
                         }
                         catch { }
                         TaskIndex++;
