@@ -99,7 +99,7 @@ namespace GWOPImpExp.CSV
         static int KOLUMNA_ZRODLA = KOLUMNA_VAT + 1;
 
 
-        public static ImportErrorContainer ImportujCsv(string fileName, CWniosek cWniosek, CSlownik globalOMDictionariesCSlownik, ref BackgroundWorker worker)
+        public static ImportErrorContainer ImportujCsv(string fileName, CWniosek cWniosek, CSlownik slownikZrodelFinansowania, ref BackgroundWorker worker)
         {
             ImportErrorContainer errorContainer = new ImportErrorContainer();
             int rowNumber = 0;
@@ -122,9 +122,9 @@ namespace GWOPImpExp.CSV
                             errorContainer.Cancelled = true;
                             break;
                         }
-                        worker.ReportProgress(Convert.ToInt32((rowNumber * 100) / count));
+                        worker.ReportProgress((rowNumber * 100) / count);
                         string pozycja = reader.ReadLine();
-                        ParsujPozycje(rowNumber, ref cWniosek, ref errorContainer, pozycja, globalOMDictionariesCSlownik, ref biezaceZadanie);
+                        ParsujPozycje(rowNumber, ref cWniosek, ref errorContainer, pozycja, slownikZrodelFinansowania, ref biezaceZadanie);
                         rowNumber += 1;
                     }
                     if (errorContainer.errorList.Count > 0 || worker.CancellationPending)
@@ -143,12 +143,12 @@ namespace GWOPImpExp.CSV
             }
         }
 
-        static void ParsujPozycje(int rowNumber, ref CWniosek cWniosek, ref ImportErrorContainer errorContainer, string pozycja, CSlownik globalOMDictionariesCSlownik, ref CZestawienieDokumentowPozycja biezaceZadanie)
+        static void ParsujPozycje(int rowNumber, ref CWniosek cWniosek, ref ImportErrorContainer errorContainer, string pozycja, CSlownik slownikZrodelFinansowania, ref CZestawienieDokumentowPozycja biezaceZadanie)
         {
             string[] cells = RozbijPozycje(pozycja);
             if (cells.Length == 14)
             {
-                string zadanie = Convert.ToString(cells[KOLUMNA_ZADANIE]);
+                string zadanie = cells[KOLUMNA_ZADANIE];
                 if (!string.IsNullOrEmpty(zadanie))
                 {
                     biezaceZadanie = cWniosek.DajWierszZadanieZestawienieDokumentow(zadanie);
@@ -157,7 +157,7 @@ namespace GWOPImpExp.CSV
                 else 
                 {
                     if (biezaceZadanie == null) errorContainer.AddError(rowNumber, 0, string.Empty);
-                    else WalidujPozycje(rowNumber, cells, ref errorContainer, ref biezaceZadanie, ref cWniosek, globalOMDictionariesCSlownik);
+                    else WalidujPozycje(rowNumber, cells, ref errorContainer, ref biezaceZadanie, ref cWniosek, slownikZrodelFinansowania);
                 }                                
             }
             else if (!string.IsNullOrEmpty(pozycja)) errorContainer.AddError(rowNumber, 0, "Nieprawidłowa liczba kolumn.");
@@ -197,7 +197,7 @@ namespace GWOPImpExp.CSV
             return cells;            
         }
 
-        static void WalidujPozycje(int rowNumber, string[] cells, ref ImportErrorContainer errorContainer, ref CZestawienieDokumentowPozycja biezaceZadanie, ref CWniosek cWniosek, CSlownik globalOMDictionariesCSlownik)
+        static void WalidujPozycje(int rowNumber, string[] cells, ref ImportErrorContainer errorContainer, ref CZestawienieDokumentowPozycja biezaceZadanie, ref CWniosek cWniosek, CSlownik slownikZrodelFinansowania)
         {
             string numerDokumentu = string.Empty;
             if (!string.IsNullOrEmpty(cells[KOLUMNA_NUMER_DOKUMENTU]))
@@ -206,7 +206,7 @@ namespace GWOPImpExp.CSV
                 {
                     errorContainer.AddError(rowNumber, KOLUMNA_NUMER_DOKUMENTU, "Zbyt długi numer dokumentu. Maksymalna liczba znaków to 200.", true);
                 }
-                numerDokumentu = Convert.ToString(cells[KOLUMNA_NUMER_DOKUMENTU]);
+                numerDokumentu = cells[KOLUMNA_NUMER_DOKUMENTU];
                 CZestawienieDokumentowPozycja Row = null;
                 errorContainer.ZaimportowanePozycje += 1;
                 if (biezaceZadanie.FLAGA_ZADANIE)
@@ -218,11 +218,11 @@ namespace GWOPImpExp.CSV
                 Row = cWniosek.DodajDokumentDoKosztowPosrednich(biezaceZadanie);
                 }
                 Row.NUMER_DOKUMENTU = numerDokumentu;
-                if (!string.IsNullOrEmpty(cells[KOLUMNA_NUMER_INNY])) Row.NUMER_INNY = Convert.ToString(cells[KOLUMNA_NUMER_INNY]);
+                if (!string.IsNullOrEmpty(cells[KOLUMNA_NUMER_INNY])) Row.NUMER_INNY = cells[KOLUMNA_NUMER_INNY];
                 else errorContainer.AddError(rowNumber, KOLUMNA_NUMER_INNY, "Brak wartości.", true);
                 if (!string.IsNullOrEmpty(cells[KOLUMNA_NAZWA_TOWARU]))
                 {
-                    string nazwaTowaru = Convert.ToString(cells[KOLUMNA_NAZWA_TOWARU]);
+                    string nazwaTowaru = cells[KOLUMNA_NAZWA_TOWARU];
                     if (nazwaTowaru.Length > 500) errorContainer.AddError(rowNumber, KOLUMNA_NAZWA_TOWARU, "Zbyt długa nazwa towaru. Maksymalna liczba znaków wynosi 500.", true);
                     else Row.NAZWA_TOWARU = nazwaTowaru;
                 }
@@ -282,8 +282,8 @@ namespace GWOPImpExp.CSV
 
                 if (!string.IsNullOrEmpty(cells[KOLUMNA_ZRODLA]))
                 {
-                    string listaKodowZrodel = Convert.ToString(cells[KOLUMNA_ZRODLA]);
-                    if (globalOMDictionariesCSlownik.ELEM(listaKodowZrodel, false) == null)
+                    string listaKodowZrodel = cells[KOLUMNA_ZRODLA];
+                    if (slownikZrodelFinansowania.ELEM(listaKodowZrodel, false) == null)
                     {
                         errorContainer.AddError(rowNumber, KOLUMNA_ZRODLA, string.Empty, true);
                     }
@@ -292,7 +292,7 @@ namespace GWOPImpExp.CSV
                 try{
                 if (!string.IsNullOrEmpty(cells[KOLUMNA_DATA_WYSTAWIENIA]))
                 {
-                    string wystawienie = Convert.ToString(cells[KOLUMNA_DATA_WYSTAWIENIA]);
+                    string wystawienie = cells[KOLUMNA_DATA_WYSTAWIENIA];
                     Row.DOKUMENT_DATA_WYSTAWIENIA = CConvert.StringToDate(wystawienie);
                 }
                 }
@@ -302,7 +302,7 @@ namespace GWOPImpExp.CSV
                 try{
                 if (!string.IsNullOrEmpty(cells[KOLUMNA_DATA_ZAPLATY]))
                 {
-                    Row.DATA_ZAPLATY_TEKST_2_XLS = Convert.ToString(cells[KOLUMNA_DATA_ZAPLATY]);
+                    Row.DATA_ZAPLATY_TEKST_2_XLS = cells[KOLUMNA_DATA_ZAPLATY];
                 }
                 }
                 catch (Exception e){
@@ -312,7 +312,7 @@ namespace GWOPImpExp.CSV
                 {
                     if (cells[KOLUMNA_CROSS].ToUpperInvariant().Trim() == "N" || cells[KOLUMNA_CROSS].ToUpperInvariant().Trim() == "T")
                     {
-                        Row.CROSS_FINANCING_2_XLS = Convert.ToString(cells[KOLUMNA_CROSS]);
+                        Row.CROSS_FINANCING_2_XLS = cells[KOLUMNA_CROSS];
                     }
                     else
                     {
@@ -323,7 +323,7 @@ namespace GWOPImpExp.CSV
                 {
                     if (cells[KOLUMNA_ZADANIA_ZLECONE].ToUpperInvariant().Trim() == "N" || cells[KOLUMNA_ZADANIA_ZLECONE].ToUpperInvariant().Trim() == "T")
                     {
-                        Row.ZADANIA_ZLECONE_2_XLS = Convert.ToString(cells[KOLUMNA_ZADANIA_ZLECONE]);
+                        Row.ZADANIA_ZLECONE_2_XLS = cells[KOLUMNA_ZADANIA_ZLECONE];
                     }
                     else
                     {
