@@ -264,7 +264,7 @@ namespace KSI_153_v2
         private decimal planWydatkiKwalifikField;
         public TPozycjaHarmonogramu()
         {
-            this.planWydatkiKwalifikField = System.Convert.ToDecimal(0);
+            this.planWydatkiKwalifikField = 0;
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, DataType = "gYear")]
@@ -696,7 +696,7 @@ namespace KSI_153_v2
         public TNaglowek()
         {
             this.typDokumentuField = "WNKPLA";
-            this.wariantTypuDokumentuField = System.Convert.ToSByte(2);
+            this.wariantTypuDokumentuField = 2;
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
