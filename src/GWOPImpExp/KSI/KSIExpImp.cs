@@ -24,7 +24,6 @@ namespace GWOPImpExp
             doc.idSystemuLokalnego = "LSI.0011";
 
             doc.WniosekPlatnosc = new KSI_153_v3.WniosekPlatnosc[1];
-            WNP = new KSI_153_v3.WniosekPlatnosc();
             //Naglowek BEGIN
             WNP.Naglowek = new KSI_153_v3.TNaglowek();
             WNP.Naglowek.NazwaBeneficjenta = cWniosek.BENEFICJENT_NAZWA;
@@ -48,8 +47,7 @@ namespace GWOPImpExp
             }
             else if (el != null && el.Wartosc == 10)//Wszystkie
             {
-                OMDictionaries.CSlownik sInst = new OMDictionaries.CSlownik();
-                sInst = slowniki.DajSlownik("instytucjeCentralne");
+                OMDictionaries.CSlownik sInst = slowniki.DajSlownik("instytucjeCentralne");
 
                 foreach (OMDictionaries.CSlownikElement osle in slowniki.DajSlownik("instytucjeRegionalne").ELEMS)
                 {
@@ -509,8 +507,7 @@ namespace GWOPImpExp
             int c = 0;
             for (int i = 0; i < count - 1; i++)
             {
-                KSI_153_v3.TZestawienieDokumentowWiersz.DataZaplatyBazowa e = (KSI_153_v3.TZestawienieDokumentowWiersz.DataZaplatyBazowa)p.GetValue(i);
-                result[c] = e;
+                result[c] = p[i];
                 c++;
             }
             result[c] = x;
@@ -778,8 +775,7 @@ namespace GWOPImpExp
             int c = 0;
             for (int i = 0; i < count - 1; i++)
             {
-                DateTime e = (DateTime)p.GetValue(i);
-                result[c] = e;
+                result[c] = p[i];
                 c++;
             }
             result[c] = x;
@@ -802,8 +798,7 @@ namespace GWOPImpExp
             int c = 0;
             for (int i = 0; i < count - 1; i++)
             {
-                KSI_153_v2.TZestawienieDokumentowWiersz.DataZaplatyBazowa e = (KSI_153_v2.TZestawienieDokumentowWiersz.DataZaplatyBazowa)p.GetValue(i);
-                result[c] = e;
+                result[c] = p[i];
                 c++;
             }
             result[c] = x;
