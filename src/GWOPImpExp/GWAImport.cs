@@ -591,8 +591,8 @@ namespace GWOPImpExp
                 if (Nazwa == "Współpraca ponadnarodowa")
                 {
                     first = false;
-                    int ll = Wniosek.PostepFinansowy.Count;
-                    int TaskIndex = (ll - 7) / 2 + 1;
+                    int LiczbaWierszy = Wniosek.PostepFinansowy.Count;
+                    int TaskIndex = (LiczbaWierszy - 7) / 2 + 1;
                     CPostepFinansowyPozycja PostepFinansowyZad, PostepFinansowyZarzad;
                     PostepFinansowyZad = null;
                     PostepFinansowyZarzad = null;
@@ -613,8 +613,8 @@ namespace GWOPImpExp
                 }
                 if (Nazwa == "Zarządzanie projektem")
                 {
-                    int ll = Wniosek.PostepFinansowy.Count;
-                    int TaskIndex = (ll - 7) / 2 + 1;
+                    int LiczbaWierszy = Wniosek.PostepFinansowy.Count;
+                    int TaskIndex = (LiczbaWierszy - 7) / 2 + 1;
                     if (first)
                     {
                         CPostepFinansowyPozycja PostepFinansowyZad1, PostepFinansowyZarzad1;

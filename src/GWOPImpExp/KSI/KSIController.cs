@@ -646,13 +646,13 @@ namespace GWOPImpExp
                 postepRzeczowy[wskaznikPostepRzeczowyCounter].PostepDlaWniosku = tempList.ToArray();
             }
 
-            KSI_POKL_v1.TNaglowek temp2 = new KSI_POKL_v1.TNaglowek();
+            KSI_POKL_v1.TNaglowek naglowek = new KSI_POKL_v1.TNaglowek();
 
-            temp2.TypDokumentu = "WSPOKL";
-            temp2.WariantTypuDokumentu = 1;
-            temp2.NumerProjektu = temp2.LokalnyIdProjektu = cWniosek.PROJEKT_NUMER_UMOWY_CALOSC;
+            naglowek.TypDokumentu = "WSPOKL";
+            naglowek.WariantTypuDokumentu = 1;
+            naglowek.NumerProjektu = naglowek.LokalnyIdProjektu = cWniosek.PROJEKT_NUMER_UMOWY_CALOSC;
 
-            wniosek.Naglowek = temp2;
+            wniosek.Naglowek = naglowek;
 
             wniosek.PostepRzeczowy = postepRzeczowy;
             wskaznikPOKLFile.Projekt = new KSI_POKL_v1.Projekt[1];
