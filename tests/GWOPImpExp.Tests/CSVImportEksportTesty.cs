@@ -32,11 +32,11 @@ namespace GWOPImpExp.Tests
                 p.CROSS_FINANCING_2_XLS, p.ZADANIA_ZLECONE_2_XLS, p.KWOTA_BRUTTO, p.KWOTA_NETTO, p.KWOTA_KWAL, p.KWOTA_VAT, p.ZRODLA_FINANSOWANIA));
         }
 
-        private static void Wypelnij(CZestawienieDokumentowPozycja dokument, string numer, string daty, string zrodlo)
+        private static void Wypelnij(CZestawienieDokumentowPozycja dokument, string numer, string nazwa, string daty, string zrodlo)
         {
             dokument.NUMER_DOKUMENTU = numer;
             dokument.NUMER_INNY = "K/" + numer;
-            dokument.NAZWA_TOWARU = "Usługa " + numer;
+            dokument.NAZWA_TOWARU = nazwa;
             dokument.DOKUMENT_DATA_WYSTAWIENIA = new DateTime(2011, 3, 10);
             dokument.DATA_ZAPLATY_TEKST_2_XLS = daty;
             dokument.CROSS_FINANCING_2_XLS = "T";
@@ -51,9 +51,9 @@ namespace GWOPImpExp.Tests
         public void EksportIImport_DajaTeSameDokumenty()
         {
             CWniosek zrodlo = WniosekZGWA();
-            Wypelnij(zrodlo.DodajDokumentDoZestawienia(zrodlo.ZestawienieDokumentow[0]), "FV 1/2011", "15.03.2011", "SW");
-            Wypelnij(zrodlo.DodajDokumentDoZestawienia(zrodlo.DajWierszZadanieZestawienieDokumentow("Zadanie 2: Szkolenia zawodowe")), "FV 2/2011", "01.05.2011 - 31.05.2011, 02.06.2011", "BP");
-            Wypelnij(zrodlo.DodajDokumentDoKosztowPosrednich(zrodlo.DajWierszZadanieZestawienieDokumentow("Koszty pośrednie")), "FV 3/2011", "07.06.2011", "PRW");
+            Wypelnij(zrodlo.DodajDokumentDoZestawienia(zrodlo.ZestawienieDokumentow[0]), "FV 1/2011", "Monitor 24\"", "15.03.2011", "SW");
+            Wypelnij(zrodlo.DodajDokumentDoZestawienia(zrodlo.DajWierszZadanieZestawienieDokumentow("Zadanie 2: Szkolenia zawodowe")), "FV 2/2011", "Szkolenie \"Spawacz\"; raty", "01.05.2011 - 31.05.2011, 02.06.2011", null);
+            Wypelnij(zrodlo.DodajDokumentDoKosztowPosrednich(zrodlo.DajWierszZadanieZestawienieDokumentow("Koszty pośrednie")), "FV 3/2011", "Czynsz", "07.06.2011", "PRW");
             string plik = PlikTymczasowy(".csv");
             CSVImportEksport.EksportujDoCsv(plik, zrodlo.ZestawienieDokumentow);
 
@@ -75,10 +75,11 @@ namespace GWOPImpExp.Tests
         [InlineData(true, "|FV 1|K/1|2011-13-45|15.03.2011|Usługa|N|N|100,00|100,00|100,00|0,00|SW", new[] { 3 })]
         [InlineData(true, "|FV 1|K/1|2011-03-10|wczoraj|Usługa|X|N|100,00|100,00|100,00|0,00|SW", new[] { 4, 6 })]
         [InlineData(true, "|FV 1|K/1|2011-03-10|15.03.2011|Usługa|N|N|100,00|100,00|100,00|0,00", new[] { 0 })]
+        [InlineData(true, "\"\";\"FV 1\";\"K/1\";\"2011-03-10\";\"15.03.2011\";\"Usługa; szkolenie; egzamin\";\"N\";\"N\";\"100,00\";\"100,00\";\"100,00\";\"0,00\";\"SW\"", new[] { 0 })]
         public void BlednyWiersz_BladWKolumnieIUsuniecieDokumentow(bool zadanieNajpierw, string dokument, int[] kolumny)
         {
             string plik = PlikTymczasowy(".csv", NAGLOWEK + "\n" + (zadanieNajpierw ? Wiersz("Zadanie 1: Rekrutacja uczestników||||||||||||") + "\n" : string.Empty)
-                + Wiersz("|FV 0|K/0|2011-03-01|01.03.2011|Poprawny|N|N|1,00|1,00|1,00|0,00|SW") + "\n" + Wiersz(dokument) + "\n");
+                + Wiersz("|FV 0|K/0|2011-03-01|01.03.2011|Poprawny|N|N|1,00|1,00|1,00|0,00|SW") + "\n" + (dokument.StartsWith("\"") ? dokument : Wiersz(dokument)) + "\n");
             CWniosek wniosek = WniosekZGWA();
 
             ImportErrorContainer wynik = Importuj(plik, wniosek);

@@ -166,7 +166,7 @@ namespace GWOPImpExp.CSV
         static string[] RozbijPozycje(string str)
         {
             string[] cells = str.Split(char.Parse(separator));
-            for (int i = 0; i < cells.Length; ++i) { cells[i] = cells[i].Replace("\"", ""); }
+            for (int i = 0; i < cells.Length; ++i) { cells[i] = cells[i].Length > 1 && cells[i].StartsWith("\"") && cells[i].EndsWith("\"") ? cells[i].Substring(1, cells[i].Length - 2).Replace("\"\"", "\"") : cells[i].Replace("\"", ""); }
             bool flagaFirst = true;
             if (cells.Length > 14)
             {
@@ -177,12 +177,14 @@ namespace GWOPImpExp.CSV
                 {
                     if (posPierwsza + 1 > str.Length) break;
                     posDruga = flagaFirst ? str.IndexOf("\"", posPierwsza + 1) : str.IndexOf("\"", posDruga + 1);
+                    if (posDruga == -1 || posDruga + 1 == str.Length) break;
+                    if (str.Substring(posDruga + 1, 1) == "\"") { posDruga += 1; flagaFirst = false; continue; }
                     if (str.Substring(posDruga + 1, 1) == ";")
                     {
                         if (posPierwsza == 0 || str.Substring(posPierwsza - 1, 1) == ";")
                         {
                             string variable = str.Substring(posPierwsza + 1, posDruga - posPierwsza - 1);
-                            output.Add(variable.Trim().Replace("\"",string.Empty));
+                            output.Add(variable.Trim().Replace("\"\"", "\""));
                             posPierwsza = str.IndexOf("\"", posDruga + 1);
                             flagaFirst = true;
                             continue;
@@ -360,13 +362,14 @@ namespace GWOPImpExp.CSV
             {
                 if (uzyjCudzyslowu)
                 {
-                    str += string.Format("\"{0}\"", var.ToString());
+                    str += string.Format("\"{0}\"", var.ToString().Replace("\"", "\"\""));
                 }
                 else
                 {
                     str += string.Format("{0}", var.ToString());
                 }
             }
+            else if (uzyjCudzyslowu) str += "\"\"";
 
             str += separator;
 
