@@ -30,8 +30,9 @@ namespace GWOPImpExp.Tests
         private XElement Eksportuj(CWniosek wniosek)
         {
             string plik = PlikTymczasowy(".xml");
-            // EksportDoKSI zapisuje XSLT w katalogu tymczasowym tylko, gdy go tam nie ma: test sprawdza XSLT z GWOPResources.
-            File.Delete(Path.Combine(Path.GetTempPath(), "Xslt_KSI_SimWniosekPlatnosc_v2_0.xslt"));
+            // W katalogu tymczasowym leży XSLT z wcześniejszej wersji (bez przenoszenia dat zapłaty): eksport ma użyć XSLT z GWOPResources.
+            File.WriteAllText(Path.Combine(Path.GetTempPath(), "Xslt_KSI_SimWniosekPlatnosc_v2_0.xslt"),
+                "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:template match=\"@*|node()\"><xsl:copy><xsl:apply-templates select=\"@*|node()\" /></xsl:copy></xsl:template></xsl:stylesheet>");
             KSIController.EksportDoKSI(plik, wniosek, Slowniki());
             return XDocument.Load(plik).Root.Element("WniosekPlatnosc");
         }

@@ -358,17 +358,13 @@ namespace GWOPImpExp
                 string path = Path.GetTempPath();
 
                 path += "Xslt_KSI_SimWniosekPlatnosc_v2_0.xslt";
-                FileInfo fileInfo = new FileInfo(path);
-                if (!fileInfo.Exists)
+                using (FileStream fss = new FileStream(path, FileMode.Create))
                 {
-                    using (FileStream fss = new FileStream(path, FileMode.OpenOrCreate))
-                    {
-                        StreamWriter writer = new StreamWriter(fss);
+                    StreamWriter writer = new StreamWriter(fss);
 
-                        writer.Write(KSI.Xslt_KSI_SimWniosekPlatnosc_v2_0);
+                    writer.Write(KSI.Xslt_KSI_SimWniosekPlatnosc_v2_0);
 
-                        writer.Close();
-                    }
+                    writer.Close();
                 }
 
                 XslCompiledTransform transform = new XslCompiledTransform();
@@ -454,7 +450,7 @@ namespace GWOPImpExp
                 }
             }
 
-            if (wskaznikPoklFile.Projekt.Length == 1)
+            if (wskaznikPoklFile.Projekt != null && wskaznikPoklFile.Projekt.Length == 1)
             {
                 KSI_POKL_v1.Projekt wniosek = wskaznikPoklFile.Projekt[0];
 
@@ -550,6 +546,11 @@ namespace GWOPImpExp
                     MessageBox.Show("Wystąpiła niezgodność działania wskaźników POKL z aktualnie wybranym działaniem wniosku. " + "Plik nie został wczytany", "Bład!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
+            }
+            else
+            {
+                MessageBox.Show("Plik nie zawiera wskaźników POKL jednego projektu. " + "Plik nie został wczytany", "Bład!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
             return true;
