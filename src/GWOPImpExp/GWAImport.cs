@@ -411,7 +411,7 @@ namespace GWOPImpExp
                                     string fileName = Path.GetFileName(theEntry.Name);
                                     if (fileName.ToLower().EndsWith(".xml"))
                                     {
-                                        using (StreamReader reader = new StreamReader(s))
+                                        using (StreamReader reader = new StreamReader(s, System.Text.Encoding.UTF8, true, 1024, true))
                                         {
                                             string XML_string = reader.ReadToEnd();
                                             try

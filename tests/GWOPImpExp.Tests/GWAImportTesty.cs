@@ -55,8 +55,9 @@ namespace GWOPImpExp.Tests
         public void ImportZip_CzytaPlikXmlZArchiwum()
         {
             string inny = PlikTymczasowy(".txt", "to nie jest wniosek");
+            string nieXml = PlikTymczasowy(".xml", "to nie jest XML");
 
-            CWniosek wniosek = GWAImport.ImportWnioskuAplikacyjnegoXML_or_Zip(Zip(inny, Dane("wniosek_gwa.xml")));
+            CWniosek wniosek = GWAImport.ImportWnioskuAplikacyjnegoXML_or_Zip(Zip(inny, nieXml, Dane("wniosek_gwa.xml")));
 
             Assert.Equal("Fundacja Rozwoju Kompetencji", wniosek.BENEFICJENT_NAZWA);
             Assert.Equal(150000.50m, wniosek.PostepFinansowy[9].WYDATKI_WNIOSKOWANE);
